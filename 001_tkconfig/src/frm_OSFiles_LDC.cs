@@ -53,13 +53,13 @@ namespace tkconfig
 		}
 
 		/// <summary>
-		/// The copy thread is created in the Load handler, so disposing a form that was never
-		/// loaded reaches thread_Copy while it is still null. A running copy is aborted before the
-		/// components are released so it stops updating controls that are going away.
+		/// The copy thread is created in the Load handler, so it is still null for a form that was
+		/// never loaded. A running copy is aborted before the components are released so it stops
+		/// updating controls that are going away.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			if(thread_Copy.IsAlive)
+			if(thread_Copy != null && thread_Copy.IsAlive)
 					thread_Copy.Abort();
 			if( disposing )
 			{
@@ -181,6 +181,8 @@ namespace tkconfig
 			this.tkdll_SelectPaths1.Name = "tkdll_SelectPaths1";
 			this.tkdll_SelectPaths1.Size = new System.Drawing.Size(480, 268);
 			this.tkdll_SelectPaths1.TabIndex = 9;
+			// Hidden until page 2, so its Load reads str_SourceXMLFile after frm_OSFiles_Initialize sets it.
+			this.tkdll_SelectPaths1.Visible = false;
 			this.tkdll_SelectPaths1.txt_SourcePath.TextChanged += new System.EventHandler(this.SourcePath_Changed);
 			// 
 			// tkdll_SelectOS1

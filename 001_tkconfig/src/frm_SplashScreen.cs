@@ -157,6 +157,61 @@ namespace tkconfig
 		#endregion
 
     /// <summary>
+    /// The program starts here: the splash verifies the settings file in its Load, then the main
+    /// window runs until it closes. A settings file that is missing or unreadable ends the program.
+    /// </summary>
+    [STAThread]
+    static void Main()
+    {
+      frm_SplashScreen frm_Splash = new frm_SplashScreen();
+      frm_Splash.Show();
+      frm_Splash.Refresh();
+      if(!(frm_Splash.bool_FileExists && frm_Splash.bool_ReadFile))
+        return;
+      frm_MainWindow frm_Main = new frm_MainWindow();
+      frm_Splash.Close();
+      Application.Run(frm_Main);
+    }
+
+    /// <summary>
+    /// Verifies xml\tkconfig.xml beside the entry assembly: that it exists and reads, the toolkit
+    /// version, shown in lbl_Version, and which editions are installed.
+    /// </summary>
+    private void frm_SplashScreen_Load(object sender, System.EventArgs e)
+    {
+      string str_FilePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + @"\xml\tkconfig.xml";
+      System.Xml.XmlDocument objTKXML = new System.Xml.XmlDocument();
+
+      pgrs_Status.Value = 0;
+      bool_FileExists = System.IO.File.Exists(str_FilePath);
+      try
+      {
+        objTKXML.XmlResolver = null;
+        objTKXML.Load(str_FilePath);
+        bool_ReadFile = true;
+      }
+      catch(System.Exception)
+      {
+      }
+      if(!(bool_FileExists && bool_ReadFile))
+      {
+        MessageBox.Show("The settings file " + str_FilePath + " is missing or cannot be read.", this.Text,
+          MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+      pgrs_Status.Value = 50;
+      str_ToolkitVer = objTKXML.SelectSingleNode("//version").InnerText;
+      lbl_Version.Text = "v. " + str_ToolkitVer;
+
+      lbl_StatusText.Text = "Verifying Scripting Toolkit Editions";
+      pgrs_Status.Value = 75;
+      bool_WinpeToolkit = objTKXML.SelectSingleNode("//winpe") != null;
+      bool_DosToolkit = objTKXML.SelectSingleNode("//dos") != null;
+      bool_LinuxToolkit = objTKXML.SelectSingleNode("//linux") != null;
+      pgrs_Status.Value = 100;
+    }
+
+    /// <summary>
     /// Sets every element named str_XMLNode in xml\tkconfig.xml beside the entry assembly to
     /// str_XMLData, then rewrites the file. No match still rewrites it unchanged; any failure only
     /// shows a message box.
