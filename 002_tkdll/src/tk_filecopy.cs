@@ -38,6 +38,7 @@ public class tk_filecopy
                     "Copy Files", MessageBoxIcon.Error, MessageBoxButtons.OK });
                 return;
             }
+            Directory.CreateDirectory(str_TargetDir);
             foreach (string str_Dir in Directory.GetDirectories(str_CopySourcePath, "*", SearchOption.AllDirectories))
                 Directory.CreateDirectory(str_TargetDir + "\\" + str_Dir.Substring(str_CopySourcePath.Length).TrimStart('\\', '/'));
             str_Files = Directory.GetFiles(str_CopySourcePath, "*", SearchOption.AllDirectories);
@@ -45,7 +46,6 @@ public class tk_filecopy
             {
                 str_Target = str_TargetDir + "\\" + str_Files[i].Substring(str_CopySourcePath.Length).TrimStart('\\', '/');
                 UpdateControls(str_Files[i], Path.GetDirectoryName(str_Target), 0, i * 100 / str_Files.Length, null);
-                Directory.CreateDirectory(Path.GetDirectoryName(str_Target));
                 File.Copy(str_Files[i], str_Target, true);
                 UpdateControls(str_Files[i], Path.GetDirectoryName(str_Target), 100, (i + 1) * 100 / str_Files.Length, "Copied " + str_Files[i]);
             }
