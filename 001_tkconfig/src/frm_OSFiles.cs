@@ -103,6 +103,8 @@ namespace tkconfig
 				tkdll_FileCopy1.txt_Status.Text = "";
 
 				bool_CopyFiles = true;
+				str_SourceDirectory = tkdll_SelectPaths1.txt_SourcePath.Text;
+				str_TargetDirectory = tkdll_SelectPaths1.txt_DestinationPath.Text;
 				thread_Copy = new System.Threading.Thread(thread_CopyFiles);
 				thread_Copy.Start();
 			}

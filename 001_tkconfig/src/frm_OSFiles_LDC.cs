@@ -54,8 +54,8 @@ namespace tkconfig
 
 		/// <summary>
 		/// The copy thread is created in the Load handler, so it is still null for a form that was
-		/// never loaded. A running copy is aborted before the components are released so it stops
-		/// updating controls that are going away.
+		/// never loaded or whose Load failed before making it. A running copy is aborted before the
+		/// components are released so it stops updating controls that are going away.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -272,7 +272,7 @@ namespace tkconfig
 
 		/// <summary>
 		/// This runs on the worker thread. The progress bars, labels and status box are passed to
-		/// tk_filecopy, which updates them from that thread.
+		/// tk_filecopy, which hands each update to the controls' own thread.
 		/// </summary>
 		private void CopyAllFiles()
 		{
@@ -285,10 +285,10 @@ namespace tkconfig
 			filecopy.lbl_CopyToDir = tkdll_FileCopy1.lbl_To;
 			filecopy.txt_Status = tkdll_FileCopy1.txt_Status;
 			filecopy.str_CopyXMLFile = str_XMLFile;
-			// The paths are read when the copy starts, so edits made afterwards do not affect this
-			// run.
-			filecopy.str_CopySourcePath = tkdll_SelectPaths1.txt_SourcePath.Text.ToString();;
-			filecopy.str_CopyTargetPath =tkdll_SelectPaths1.txt_DestinationPath.Text.ToString();
+			// The paths were read on the UI thread when the copy started, so edits made afterwards
+			// do not affect this run.
+			filecopy.str_CopySourcePath = str_SourceDirectory;
+			filecopy.str_CopyTargetPath = str_TargetDirectory;
 			filecopy.msg_Text = msg_Text;
 			filecopy.str_TaskDir = str_TaskDirectory;
 			

@@ -238,9 +238,8 @@ namespace tkconfig
         objNodeList = objTKXML.GetElementsByTagName(str_XMLNode);
         for(int_counter=0; int_counter < objNodeList.Count;int_counter++)
         {
-          // InnerXml parses the value as markup, so text containing "<" or "&" must be well-formed
-          // XML or this throws.
-          objNodeList[int_counter].InnerXml = str_XMLData;
+          // The value is stored as text, so "<" and "&" in a path or name are escaped.
+          objNodeList[int_counter].InnerText = str_XMLData;
         }        
         // The file is reopened for writing as UTF-16 with indentation, so its encoding after the
         // first call is always Unicode.

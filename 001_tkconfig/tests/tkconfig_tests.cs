@@ -230,6 +230,15 @@ namespace tkconfig_tests
 					frm_Wizard.Close();
 				}
 			}
+
+			// With no OS types, Load fails before it makes the copy thread; the wizard still closes.
+			RemoveFromSettings("ostypes");
+			ThreadExceptionEventHandler handler_Load = delegate {};
+			Application.ThreadException += handler_Load;
+			frm_OSFiles frm_Empty = OpenWizard("menu_Tools_Tasks_Add_OSFiles");
+			Application.ThreadException -= handler_Load;
+			frm_Empty.Close();
+			Assert.IsTrue(frm_Empty.IsDisposed);
 		}
 
 		[Test]
@@ -414,6 +423,10 @@ namespace tkconfig_tests
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.Load(str_File);
 			Assert.AreEqual("xx3", xmlDoc.DocumentElement.InnerText);
+			Assert.IsEmpty(list_Closed);
+			// A file that can't be read is told, not passed over as written.
+			new tk_xml().WriteToXML(Path.Combine(str_Source, "missing.xml"), "a", "x");
+			Assert.AreEqual(1, list_Closed.Count);
 		}
 
 		[Test]

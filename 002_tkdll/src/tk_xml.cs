@@ -44,9 +44,8 @@ public class tk_xml
             int i = 0;
             while (i < node.Count)
             {
-                // The value is parsed as markup rather than escaped as text, so it must be
-                // well-formed XML content.
-                node[i].InnerXml = str_XMLData;
+                // The value is stored as text, so "<" and "&" in it are escaped.
+                node[i].InnerText = str_XMLData;
                 i = i + 1;
             }
             // This overwrites the file that was just loaded, which is safe because the whole
@@ -60,9 +59,9 @@ public class tk_xml
         catch (System.Threading.ThreadAbortException)
         {
         }
-        catch (Exception)
+        catch (Exception objEx)
         {
-
+            MessageBox.Show(objEx.ToString());
         }
     }
     public bool CheckNodeExists(string str_NodeName, string str_XMLFile)
