@@ -228,11 +228,7 @@ namespace tkconfig
 			frm_Applications.Show();
 		}
 
-		/// <summary>
-		/// This link opens the preboot wizard, the same as the Preboot menu item, despite its
-		/// generic handler name.
-		/// </summary>
-		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void lbl_Preboot_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			frm_OSFiles frm_Preboot = new frm_OSFiles();
 			//set what kind of choice we are making for the Filecopy/Paths thing...

@@ -190,7 +190,7 @@ namespace tkconfig
 			this.lbl_Preboot.Name = "lbl_Preboot";
 			this.lbl_Preboot.Size = new System.Drawing.Size(360, 16);
 			this.lbl_Preboot.Text = "Add preboot files";
-			this.lbl_Preboot.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.lbl_Preboot.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbl_Preboot_LinkClicked);
 			// 
 			// frm_MainWindow
 			// 

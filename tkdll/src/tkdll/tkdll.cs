@@ -316,10 +316,6 @@ namespace tkdll
 		// Private Variables
 		//
 		public System.Windows.Forms.ListBox list_SpecificOS;
-		/// <summary>
-		/// Its handler is named for SelectedValueChanged but is attached to SelectedIndexChanged,
-		/// so it runs on every index change.
-		/// </summary>
 		public System.Windows.Forms.ListBox list_OSTypes;
 
 		public System.Windows.Forms.Label lbl_SpecificOS;
@@ -397,7 +393,7 @@ namespace tkdll
 			this.list_OSTypes.Name = "list_OSTypes";
 			this.list_OSTypes.Size = new System.Drawing.Size(456, 69);
 			this.list_OSTypes.TabIndex = 5;
-			this.list_OSTypes.SelectedIndexChanged += new System.EventHandler(this.list_OSTypes_SelectedValueChanged);
+			this.list_OSTypes.SelectedIndexChanged += new System.EventHandler(this.list_OSTypes_SelectedIndexChanged);
 			// 
 			// lbl_OSSelection
 			// 

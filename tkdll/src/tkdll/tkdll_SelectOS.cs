@@ -7,12 +7,12 @@ namespace tkdll
 {
 	public partial class tkdll_SelectOS
 	{
-		#region Subroutine list_OSTypes_SelectedValueChanged 
+		#region Subroutine list_OSTypes_SelectedIndexChanged 
 		// **
 		// *		Fills list_SpecificOS with the operating systems that the settings file lists
 		// *		under the chosen OS type.
 		// **
-		private void list_OSTypes_SelectedValueChanged(object sender, System.EventArgs e)
+		private void list_OSTypes_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
