@@ -218,16 +218,13 @@ namespace tkconfig
     /// </summary>
     public void WriteToTKConfig(string str_XMLNode, string str_XMLData)
     {
-      System.Reflection.Assembly asmb=null;
       string str_FileDir=null;
       System.Xml.XmlDocument objTKXML=null;
       System.Xml.XmlNodeList objNodeList=null;
       System.Xml.XmlTextWriter objXMLText=null;
-      System.Exception objException=null;      
       int int_counter;
       
-      asmb = System.Reflection.Assembly.GetEntryAssembly();
-      str_FileDir = System.IO.Path.GetDirectoryName(asmb.Location);
+      str_FileDir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
       try
       {
         objTKXML = new System.Xml.XmlDocument();
@@ -251,8 +248,7 @@ namespace tkconfig
       }
       catch(System.Exception objEx)
       {
-        objException = objEx;
-        MessageBox.Show(objException.ToString());
+        MessageBox.Show(objEx.ToString());
       }
 
     }/*WriteToTKConfig*/    

@@ -26,10 +26,9 @@ public class tk_xml
     public void WriteToXML(string str_XMLFilePath, string str_XMLNode, string str_XMLData)
     {
         // This writes out to the XML file
-        XmlDocument xmlDoc = default(XmlDocument);
-        XmlTextWriter xmlWriter = default(XmlTextWriter);
-        XmlNodeList node = default(XmlNodeList);
-        xmlWriter = null;
+        XmlDocument xmlDoc;
+        XmlTextWriter xmlWriter;
+        XmlNodeList node;
         try
         {
             xmlDoc = new XmlDocument();
@@ -71,16 +70,9 @@ public class tk_xml
         XmlNode rootNode;
         XmlElement root;
         string str_BasePath;
-        Assembly execAssembly = null;
-
-        str_BasePath = null;
-        xmlDoc = null;
-        root = null;
-        rootNode = null;
 
         // Get the base path of the executable
-        execAssembly = Assembly.GetEntryAssembly();
-        str_BasePath = Path.GetDirectoryName(execAssembly.Location);
+        str_BasePath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
         // Create the XML document object
         xmlDoc = new XmlDocument();

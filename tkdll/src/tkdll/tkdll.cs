@@ -238,7 +238,7 @@ namespace tkdll
 			// On Cancel the existing text in txt_SourcePath is kept unchanged.
 			if (dlg_FolderBrowser.ShowDialog() == DialogResult.OK)
 			{
-				txt_SourcePath.Text = dlg_FolderBrowser.SelectedPath.ToString();
+				txt_SourcePath.Text = dlg_FolderBrowser.SelectedPath;
 			}
     }
     #endregion
